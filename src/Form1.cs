@@ -557,12 +557,11 @@ namespace WindowsFormsApp1
                     while ((Str = OutFile3.ReadLine()) != null)
                     {
                         // A row that starts with the full-width dash instead of a number loses the
-                        // dash and its last character, and gets nineteen zeros in front. It then
-                        // passes the "0" test below like a numbered row. The zeros are turned back
-                        // into the dash further down.
+                        // dash and gets nineteen zeros in front. It then passes the "0" test below
+                        // like a numbered row. The zeros are turned back into the dash further down.
                         if (Str.Length > 0 && Str.Substring(0, 1) == "‐")
                         {
-                            Str = "0000000000000000000" + Str.Substring(1, Str.Length-2);
+                            Str = "0000000000000000000" + Str.Substring(1);
                         }
 
                         // Only lines starting with "0" count as result rows. Headings, menus and
@@ -1775,9 +1774,9 @@ namespace WindowsFormsApp1
                             webBrowser1.Document.GetElementById("searchConditionBean.itemClassifcationBean.itemClassifcation96").InvokeMember("click");
                         }
 
-                        // This confirm click runs in the line-2 pass, after line 2's check box and
-                        // before lines 3 onward are read.
-                        if (rownum == 2)
+                        // The item dialog is confirmed after the last check box, line 97, because
+                        // the check boxes exist only while the dialog is open.
+                        if (rownum == 97)
                         {
                             webBrowser1.Document.GetElementById("itemClassifcationSelected").InvokeMember("click");
                         }
