@@ -116,28 +116,28 @@ namespace WindowsFormsApp1
             // 
             // radioButton1
             // 
-            this.radioButton1.AutoSize = true;
             this.radioButton1.Checked = true;
             this.radioButton1.Location = new System.Drawing.Point(10, 18);
             this.radioButton1.Name = "radioButton1";
+            this.radioButton1.Size = new System.Drawing.Size(60, 20);
             this.radioButton1.TabIndex = 0;
             this.radioButton1.Text = "全て";
             this.radioButton1.UseVisualStyleBackColor = true;
             // 
             // radioButton2
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.Location = new System.Drawing.Point(80, 18);
+            this.radioButton2.Location = new System.Drawing.Point(90, 18);
             this.radioButton2.Name = "radioButton2";
+            this.radioButton2.Size = new System.Drawing.Size(100, 20);
             this.radioButton2.TabIndex = 1;
             this.radioButton2.Text = "物品・役務";
             this.radioButton2.UseVisualStyleBackColor = true;
             // 
             // radioButton3
             // 
-            this.radioButton3.AutoSize = true;
-            this.radioButton3.Location = new System.Drawing.Point(190, 18);
+            this.radioButton3.Location = new System.Drawing.Point(210, 18);
             this.radioButton3.Name = "radioButton3";
+            this.radioButton3.Size = new System.Drawing.Size(130, 20);
             this.radioButton3.TabIndex = 2;
             this.radioButton3.Text = "簡易な公共事業";
             this.radioButton3.UseVisualStyleBackColor = true;

@@ -209,6 +209,38 @@ public class FormTests
         Assert.That(File.ReadAllText(P("a.CSV")), Is.EqualTo("'0000000000000261043,庁舎清掃\r\n"));
     }
 
+    /// <summary>Fills in the file name in Mono's open/save dialog form and presses its OK button.</summary>
+    static void ChooseFile(Form dialog, string name)
+    {
+        dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = name;
+        dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+    }
+
+    [Test]
+    public void SaveAsThenOpen_SplitsTheKs1BackIntoBothFiles()
+    {
+        string[] p1 = Blank(1), p2 = Blank(2);
+        p1[5] = "庁舎清掃";
+        p2[96] = "True";
+        File.WriteAllLines(P("SetPram01.$$$"), p1);
+        File.WriteAllLines(P("SetPram02.$$$"), p2);
+        Form1 f1 = NewForm1();
+
+        OnForms(f => ChooseFile(f, P("b.ks1")));
+        Click(f1, "名前を付けて保存NToolStripMenuItem");
+        Assert.That(Lines("b.ks1"), Is.EqualTo(p1.Concat(p2)));
+        Assert.That(Form1.CFileName, Is.EqualTo(P("b.ks1")));
+
+        File.Delete(P("SetPram01.$$$"));
+        File.Delete(P("SetPram02.$$$"));
+        Form1.CFileName = null;
+        OnForms(f => ChooseFile(f, P("b.ks1")));
+        Click(f1, "開くOToolStripMenuItem");
+        Assert.That(Lines("SetPram01.$$$"), Is.EqualTo(p1));
+        Assert.That(Lines("SetPram02.$$$"), Is.EqualTo(p2));
+        Assert.That(Form1.CFileName, Is.EqualTo(P("b.ks1")));
+    }
+
     [Test]
     public void Options_SavesWaitTimeAndFolder_RefusesNonNumber()
     {
