@@ -68,10 +68,13 @@ namespace WindowsFormsApp1
                     "\nプログラムを終了します。" +
                     "\n（プログラムを再インストールする必要があります。）");
                 Application.Exit();
+                // Closed here as for a refused licence, so that Program does not run the form.
+                this.Close();
+                return;
             }
             finally
             {
-                OutFile.Close();
+                if (OutFile != null) { OutFile.Close(); }
             }
 
             // Converts seconds to milliseconds. For example, "2" gives 2000, so each load poll
@@ -252,10 +255,11 @@ namespace WindowsFormsApp1
             "\nプログラムを終了します。" +
             "\n（プログラムを再インストールする必要があります。）"); ;
                 Application.Exit();
+                return;
             }
             finally
             {
-                OutFile.Close();
+                if (OutFile != null) { OutFile.Close(); }
             }
 
             Form2 F2 = new Form2();
@@ -355,8 +359,13 @@ namespace WindowsFormsApp1
             Form5 f5 = new Form5(new string[] { "最初のページの読み込みを開始します。" });
             f5.ShowDialog();
 
-            // Waits two full Wait_time periods so the results can render before select-all.
-            System.Threading.Thread.Sleep(Wait_time * 2);
+            // Waits two full Wait_time periods so the results can render before select-all. Messages
+            // are pumped every half period, as in the load loops, so the browser goes on rendering.
+            for (int w = 0; w < 4; w++)
+            {
+                System.Threading.Thread.Sleep((int)(0.5 * Wait_time));
+                Application.DoEvents();
+            }
 
             webBrowser1.Document.ExecCommand("Selectall", false, null);
             webBrowser1.Document.ExecCommand("Copy", false, null);
@@ -387,7 +396,7 @@ namespace WindowsFormsApp1
                 }
                 finally
                 {
-                    OutFile.Close();
+                    if (OutFile != null) { OutFile.Close(); }
                 }
 
                 // EditText reads OutData1.$$$ by its fixed name, so this call only works when
@@ -436,7 +445,7 @@ namespace WindowsFormsApp1
                 }
                 finally
                 {
-                    OutFile.Close();
+                    if (OutFile != null) { OutFile.Close(); }
                 }
 
             }
@@ -504,7 +513,6 @@ namespace WindowsFormsApp1
                 // Otherwise rows are skipped or repeated between page files.
                 url = "https://www.p-portal.go.jp/pps-web-biz/UAA01/OAA0106?page=" + j.ToString() +"&size=50";
                 webBrowser1.Navigate(new System.Uri(url));
-                webBrowser1.Refresh();
                 try
                 {
                     // Sleeps half of Wait_time per pass and pumps messages so the embedded browser
@@ -531,11 +539,12 @@ namespace WindowsFormsApp1
 
             OutFile.Close();
 
-            // Refreshes once more and then waits a third of Wait_time before the CSV is built.
+            // Refreshes the page and then waits a third of Wait_time before the CSV is built.
             webBrowser1.Refresh();
             System.Threading.Thread.Sleep(Wait_time/3);
 
             System.IO.StreamWriter OutFile2 = null;
+            StreamReader OutFile3 = null;
 
             try
             {
@@ -552,7 +561,7 @@ namespace WindowsFormsApp1
                     MkCSV = 0;
                     fullpara = cdir + "OutData" + j.ToString() + ".$$$";
 
-                    StreamReader OutFile3 = new System.IO.StreamReader(fullpara);
+                    OutFile3 = new System.IO.StreamReader(fullpara);
 
                     while ((Str = OutFile3.ReadLine()) != null)
                     {
@@ -628,7 +637,8 @@ namespace WindowsFormsApp1
             }
             finally
             {
-                OutFile2.Close();
+                if (OutFile2 != null) { OutFile2.Close(); }
+                if (OutFile3 != null) { OutFile3.Close(); }
             }
 
             MessageBox.Show("案件検索と案件情報の収集処理を終了しました。");
@@ -699,7 +709,7 @@ namespace WindowsFormsApp1
             }
             finally
             {
-                OutFile.Close();
+                if (OutFile != null) { OutFile.Close(); }
             }
 
             Form2 F2 = new Form2();
@@ -1255,7 +1265,7 @@ namespace WindowsFormsApp1
                 }
                 finally
                 {
-                    OutFile.Close();
+                    if (OutFile != null) { OutFile.Close(); }
                 }
             }
           
@@ -1790,7 +1800,7 @@ namespace WindowsFormsApp1
                 }
                 finally
                 {
-                    OutFile.Close();
+                    if (OutFile != null) { OutFile.Close(); }
                 }
             }
 

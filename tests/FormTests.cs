@@ -82,6 +82,7 @@ public class FormTests
         Form1.MkCSV = 0;
         Form1.Com_int = 0;
         Form1.CFileName = null;
+        if (Directory.Exists(P("SetPram00.$$$"))) Directory.Delete(P("SetPram00.$$$"));
     }
 
     [Test]
@@ -93,6 +94,14 @@ public class FormTests
 
         Assert.That(f1.IsDisposed, Is.False);
         Assert.That(Form1.Wait_time, Is.EqualTo(3000));
+
+        // Without Option.$$$ the start shows Ecode:001 and ends without an exception.
+        File.Delete(P("Option.$$$"));
+        var shown = new List<string>();
+        Form1.FL1 = 1;
+        OnForms(f => f.Close(), mb => { shown.Add(mb.GetType().Name); mb.Close(); });
+        Assert.That(new Form1().IsDisposed, Is.True);
+        Assert.That(shown, Is.EqualTo(new[] { "MessageBoxForm" }));
     }
 
     [Test]
@@ -154,6 +163,15 @@ public class FormTests
         Assert.That(Lines("SetPram00.$$$"), Is.EqualTo(new[] { "新規" }));
         Assert.That(Lines("SetPram01.$$$"), Is.EqualTo(Blank(1)));
         Assert.That(Lines("SetPram02.$$$"), Is.EqualTo(Blank(2)));
+
+        // SetPram00.$$$ can't be written (a folder here): Ecode:004 and no exception.
+        File.Delete(P("SetPram00.$$$"));
+        Directory.CreateDirectory(P("SetPram00.$$$"));
+        var shown = new List<string>();
+        OnForms(mb => { shown.Add(mb.GetType().Name); mb.Close(); });
+        Assert.DoesNotThrow(() => Click(f1, "新規作成NToolStripMenuItem"));
+        Assert.That(shown, Is.EqualTo(new[] { "MessageBoxForm" }));
+        Application.DoEvents(); // takes the quit that Application.Exit posted, so later tests' dialogs stay open
     }
 
     [Test]
@@ -189,6 +207,14 @@ public class FormTests
         Click(f1, "編集EToolStripMenuItem");
         Assert.That(Lines("SetPram01.$$$"), Is.EqualTo(Blank(1)));
         Assert.That(Lines("SetPram02.$$$"), Is.EqualTo(Blank(2)));
+
+        // SetPram00.$$$ can't be written (a folder here): Ecode:011, then the form opens empty.
+        File.Delete(P("SetPram00.$$$"));
+        Directory.CreateDirectory(P("SetPram00.$$$"));
+        var shown = new List<string>();
+        OnForms(mb => { shown.Add(mb.GetType().Name); mb.Close(); }, mb => mb.Close(), f => { shown.Add(f.GetType().Name); Click(f, "button2"); });
+        Assert.DoesNotThrow(() => Click(f1, "編集EToolStripMenuItem"));
+        Assert.That(shown, Is.EqualTo(new[] { "MessageBoxForm", "Form2" }));
     }
 
     [Test]
