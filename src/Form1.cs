@@ -300,8 +300,8 @@ namespace WindowsFormsApp1
 
                     // SetPram01 has to be applied before SetPram02, and both before KensakuGo.
                     // Each sets form fields on the page that is loaded now.
-                    PrmamSetAndRun1();
-                    PrmamSetAndRun2();
+                    ParamSetAndRun1();
+                    ParamSetAndRun2();
 
                     KensakuGo();
 
@@ -722,7 +722,7 @@ namespace WindowsFormsApp1
         /// clicked when the line starts with "T". If a line is empty where its first character is
         /// tested, Substring throws and Ecode:012 is shown.
         /// </summary>
-        private void PrmamSetAndRun1()
+        private void ParamSetAndRun1()
         {
             {
 
@@ -1276,7 +1276,7 @@ namespace WindowsFormsApp1
         /// and is skipped. Line n from 2 to 97 clicks itemClassifcation(n-1) when it starts with
         /// "T".
         /// </summary>
-        private void PrmamSetAndRun2()
+        private void ParamSetAndRun2()
         {
             {
 

@@ -7,7 +7,7 @@ namespace WindowsFormsApp1
     /// <summary>
     /// 検索条件設定. SetPram00.$$$ tells the mode: 新規 opens empty, 編集 fills the controls from
     /// SetPram01.$$$ and SetPram02.$$$. OK writes both files, 97 lines each, in the line order
-    /// that PrmamSetAndRun1 and PrmamSetAndRun2 read.
+    /// that ParamSetAndRun1 and ParamSetAndRun2 read.
     /// </summary>
     public partial class Form2 : Form
     {
