@@ -595,7 +595,7 @@ namespace WindowsFormsApp1
 
                             // The leading apostrophe keeps the number's leading zeros as text in a
                             // spreadsheet. It also counts as one character in the index 21 used by
-                            // SecCmChZSP.
+                            // CommaAfterFirstFieldToSpace.
                             Str2 = "'" + Str2;
 
 
@@ -605,7 +605,7 @@ namespace WindowsFormsApp1
                             // column is rejoined.
                             while (CountChar(Str2, ',') > 4)
                             {
-                                Str2 = SecCmChZSP(Str2);
+                                Str2 = CommaAfterFirstFieldToSpace(Str2);
 
                             }
 
@@ -672,7 +672,7 @@ namespace WindowsFormsApp1
             return s.Length - s.Replace(c.ToString(), "").Length;
         }
 
-        public string SecCmChZSP(string SSTR)
+        public string CommaAfterFirstFieldToSpace(string row)
         {
 
             int x;
@@ -681,10 +681,10 @@ namespace WindowsFormsApp1
             // "'0000000000000000000,A,B,C,D,E" becomes "'0000000000000000000,A B,C,D,E". If no
             // comma lies past index 20, IndexOf gives -1 and Remove throws, which ends the
             // conversion in the Ecode:010 handler.
-            x = SSTR.IndexOf(',', 21);
-            SSTR = SSTR.Remove(x, 1).Insert(x, ' '.ToString());
+            x = row.IndexOf(',', 21);
+            row = row.Remove(x, 1).Insert(x, ' '.ToString());
 
-            return SSTR;
+            return row;
         }
 
         /// <summary>
