@@ -372,13 +372,13 @@ namespace WindowsFormsApp1
 
             System.Windows.Forms.IDataObject data = Clipboard.GetDataObject();
 
-            string klipStr = "";
+            string clipStr = "";
 
             System.IO.StreamWriter OutFile = null;
 
             if (data.GetDataPresent(System.Windows.Forms.DataFormats.Text))
             {
-                klipStr = (string)data.GetData(System.Windows.Forms.DataFormats.Text);
+                clipStr = (string)data.GetData(System.Windows.Forms.DataFormats.Text);
                 string OutFileFullName = System.AppDomain.CurrentDomain.BaseDirectory + OutFileName;
 
                 try
@@ -387,7 +387,7 @@ namespace WindowsFormsApp1
                     // The header has no line break, so it sticks to the front of the first copied
                     // line. EditText drops that line because it no longer starts with "0".
                     OutFile.Write("ElleLin PortalScan T001V100");
-                    OutFile.Write(klipStr);
+                    OutFile.Write(clipStr);
                 }
                 catch
                 {
@@ -422,11 +422,11 @@ namespace WindowsFormsApp1
 
             System.Windows.Forms.IDataObject data = Clipboard.GetDataObject();
 
-            string klipStr = "";
+            string clipStr = "";
 
             if (data.GetDataPresent(System.Windows.Forms.DataFormats.Text))
             {
-                klipStr = (string)data.GetData(System.Windows.Forms.DataFormats.Text);
+                clipStr = (string)data.GetData(System.Windows.Forms.DataFormats.Text);
                 string OutFileFullName = System.AppDomain.CurrentDomain.BaseDirectory + OutFileName;
 
                 System.IO.StreamWriter OutFile = null;
@@ -435,7 +435,7 @@ namespace WindowsFormsApp1
                 {
                     OutFile = new System.IO.StreamWriter(OutFileFullName);
                     OutFile.Write("ElleLin PortalScan T001V100");
-                    OutFile.Write(klipStr);
+                    OutFile.Write(clipStr);
                 }
                 catch
                 {
