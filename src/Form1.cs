@@ -476,10 +476,10 @@ namespace WindowsFormsApp1
 
             string cdir = System.AppDomain.CurrentDomain.BaseDirectory;
 
-            string fullpara = cdir + "OutData1.$$$";
-            string fullparal= cdir + "OutForm.CSV";
+            string fullpath = cdir + "OutData1.$$$";
+            string fullpathCsv= cdir + "OutForm.CSV";
 
-            StreamReader OutFile = new System.IO.StreamReader(fullpara);
+            StreamReader OutFile = new System.IO.StreamReader(fullpath);
 
             while ((Str = OutFile.ReadLine()) != null)
             {
@@ -549,7 +549,7 @@ namespace WindowsFormsApp1
             try
             {
                 // The CSV is written in Shift_JIS and replaces any earlier OutForm.CSV.
-                OutFile2 = new System.IO.StreamWriter(fullparal, false, Encoding.GetEncoding("shift_jis"));
+                OutFile2 = new System.IO.StreamWriter(fullpathCsv, false, Encoding.GetEncoding("shift_jis"));
 
                 // Reads OutData1 to OutData{MaxPage}, so every page file from 1 to MaxPage must
                 // exist. If MaxPage is 0, the loop never runs and the CSV is created empty.
@@ -559,9 +559,9 @@ namespace WindowsFormsApp1
                     // MkCSV is 0 while a page is being converted and goes back to 1 only after
                     // that page's file is fully read. 上書き保存 copies the CSV only when it is 1.
                     MkCSV = 0;
-                    fullpara = cdir + "OutData" + j.ToString() + ".$$$";
+                    fullpath = cdir + "OutData" + j.ToString() + ".$$$";
 
-                    OutFile3 = new System.IO.StreamReader(fullpara);
+                    OutFile3 = new System.IO.StreamReader(fullpath);
 
                     while ((Str = OutFile3.ReadLine()) != null)
                     {
