@@ -214,7 +214,7 @@ namespace WindowsFormsApp1
 
         private void 名前を付けて保存NToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OverSave();
+            SaveAs();
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -1822,7 +1822,7 @@ namespace WindowsFormsApp1
         /// </summary>
         private void 上書き保存SToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Form1.CFileName == null) { OverSave(); return; }
+            if (Form1.CFileName == null) { SaveAs(); return; }
 
             System.IO.StreamWriter OutFile2 = new System.IO.StreamWriter(Form1.CFileName);
 
@@ -1907,7 +1907,7 @@ namespace WindowsFormsApp1
         /// Asks for a file name and writes SetPram01 and then SetPram02 into it. The dialog starts
         /// in the folder given on Option.$$$ line 3.
         /// </summary>
-        private void OverSave()
+        private void SaveAs()
         {
             string str = "";
             string cdir = System.AppDomain.CurrentDomain.BaseDirectory;
