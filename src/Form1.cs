@@ -120,7 +120,7 @@ namespace WindowsFormsApp1
             {
                 MessageBox.Show("Ecode:002\nオプション設定ファイル（Option.$$$）が壊れています。" +
                 "\nプログラムを終了します。" +
-                "\n（プログラムを再インストールする必要があります。）"); ;
+                "\n（プログラムを再インストールする必要があります。）");
                 Application.Exit();
             }
             finally
@@ -166,7 +166,7 @@ namespace WindowsFormsApp1
                             {
                                 MessageBox.Show("Ecode:003\n検索条件設定ファイル（SetPram01.$$$）が壊れています。" +
                                             "\nプログラムを終了します。" +
-                                            "\n（プログラムを再インストールする必要があります。）"); ;
+                                            "\n（プログラムを再インストールする必要があります。）");
                                 Application.Exit();
                             }
                             finally
@@ -253,7 +253,7 @@ namespace WindowsFormsApp1
             {
                 MessageBox.Show("Ecode:004\n検索条件設定ファイル（SetPram00.$$$）が作成できません。" +
             "\nプログラムを終了します。" +
-            "\n（プログラムを再インストールする必要があります。）"); ;
+            "\n（プログラムを再インストールする必要があります。）");
                 Application.Exit();
                 return;
             }
@@ -654,8 +654,7 @@ namespace WindowsFormsApp1
             var sjis = Encoding.GetEncoding("Shift_JIS");
 
             // SjisでByte列に変換
-            var src = from;
-            var utf8bytes = utf8.GetBytes(src);
+            var utf8bytes = utf8.GetBytes(from);
             var sjisbytes = Encoding.Convert(utf8, sjis, utf8bytes);
 
             // 文字列に戻す
@@ -682,7 +681,7 @@ namespace WindowsFormsApp1
             // comma lies past index 20, IndexOf gives -1 and Remove throws, which ends the
             // conversion in the Ecode:010 handler.
             x = row.IndexOf(',', 21);
-            row = row.Remove(x, 1).Insert(x, ' '.ToString());
+            row = row.Remove(x, 1).Insert(x, " ");
 
             return row;
         }
